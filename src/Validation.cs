@@ -1,0 +1,89 @@
+using System;
+
+namespace Device
+{
+    class Validation
+    {
+        public static bool CheckValidIPAddress(string strIPAddress)
+        {
+            string[] strNumArr = strIPAddress.Split('.');
+            if (strNumArr == null || strNumArr.Length != 4)
+            {
+                return false;
+            }
+
+            byte outByte = 0;
+
+            // Each of the four parts must parse as a byte, so each is limited to 0 to 255.
+            foreach (string strArr in strNumArr)
+            {
+                //validate whether all 4 parts can convert to byte
+                if (!byte.TryParse(strArr, out outByte))
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
+        public static bool CheckValidURL(string strURL)
+        {
+            string[] strNumArr = strURL.Split('.');
+            if (strNumArr == null || strNumArr.Length != 3)
+            {
+                return false;
+            }
+
+            return System.Text.RegularExpressions.Regex.IsMatch(strURL, @"([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
+        }
+
+        public static bool CheckValidNumber(string strNumber, int nMinNumber, int nMaxNumber)
+        {
+            bool bRes = false;
+            try
+            {
+                // This branch is reached only when the text parses as a long, so a parse failure
+                // leaves bRes false.
+                if (long.Parse(strNumber) > 0 || long.Parse(strNumber) <= 0)
+                {
+                    bRes = true;
+                }
+            }
+            catch(Exception ex)
+            {
+
+            }
+
+            if (bRes == true)
+            {
+                // The pattern has no anchors, so it passes when any digit run of nMinNumber to
+                // nMaxNumber appears. With 1 and 3, "12345" passes through its "123".
+                string strExpress = "\\d{" + nMinNumber + "," + nMaxNumber + "}";
+                bRes = System.Text.RegularExpressions.Regex.IsMatch(strNumber, strExpress);
+
+            }
+
+            return bRes;
+        }
+
+        public static bool CheckValidNumberGreaterThanZero(string strNumber)
+        {
+            bool bRes = false;
+            try
+            {
+                // Zero passes as well as positive values.
+                if(long.Parse(strNumber) >= 0)
+                {
+                    bRes = true;
+                }
+            }
+            catch(Exception ex)
+            {
+
+            }
+
+            return bRes;
+        }
+    }
+}
