@@ -1338,7 +1338,7 @@ namespace Device
             {
                 ValidateNumber(out strCommandValue, out bValid, out strErrorMessage,
                                 pnl_Set_Options, "txb_SET_Textbox",
-                                "Proxy Server Port Number entered his wrong.. Please follow Max upto 3 digit number (330 or -330)",
+                                "Timezone Adjustment entered his wrong.. Please follow Max upto 3 digit number (330 or -330)",
                                 1, 3, false, true);
 
                 if (bValid)

@@ -14,11 +14,11 @@ namespace Device
         }//End
 
         /// <summary>
-        /// Builds the main window as the program runs it.
+        /// Builds the main window as the program runs it, joined to the terminal it talks to.
         /// </summary>
         internal static MainForm CreateMainForm()
         {
-            return new MainForm();
+            return new MainForm(new Terminal());
 
         }//End
     }//End Program
