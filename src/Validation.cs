@@ -30,12 +30,12 @@ namespace Device
         public static bool CheckValidURL(string strURL)
         {
             string[] strNumArr = strURL.Split('.');
-            if (strNumArr == null || strNumArr.Length != 3)
+            if (strNumArr == null || strNumArr.Length < 2)
             {
                 return false;
             }
 
-            return System.Text.RegularExpressions.Regex.IsMatch(strURL, @"([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
+            return System.Text.RegularExpressions.Regex.IsMatch(strURL, @"^([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?$");
         }
 
         public static bool CheckValidNumber(string strNumber, int nMinNumber, int nMaxNumber)
@@ -57,9 +57,9 @@ namespace Device
 
             if (bRes == true)
             {
-                // The pattern has no anchors, so it passes when any digit run of nMinNumber to
-                // nMaxNumber appears. With 1 and 3, "12345" passes through its "123".
-                string strExpress = "\\d{" + nMinNumber + "," + nMaxNumber + "}";
+                // The whole text must be nMinNumber to nMaxNumber digits, with an optional minus
+                // sign for negative values such as a timezone of -330.
+                string strExpress = "^-?\\d{" + nMinNumber + "," + nMaxNumber + "}$";
                 bRes = System.Text.RegularExpressions.Regex.IsMatch(strNumber, strExpress);
 
             }

@@ -75,6 +75,9 @@ namespace Device
                 SetValue(frmMain, "Timezone Adjustment", "txb_SET_Textbox", "abc");
                 Assert.StartsWith("Timezone Adjustment entered his wrong..", frmMain.lbl_Status.Text);
                 Assert.Null(GetRaw(frmMain, "TZAdj"));
+                SetValue(frmMain, "Timezone Adjustment", "txb_SET_Textbox", "-1234");
+                Assert.StartsWith("Timezone Adjustment entered his wrong..", frmMain.lbl_Status.Text);
+                Assert.Null(GetRaw(frmMain, "TZAdj"));
 
                 frmMain.cmb_Set_Commands.SelectedIndex = 0;
                 frmMain.btn_Set.PerformClick();
@@ -126,6 +129,8 @@ namespace Device
                 // Server IP/URL takes an IP address first, else falls back to the URL check.
                 SetValue(frmMain, "Server IP/URL", "txb_SET_Textbox", "192.168.001.020");
                 Assert.Equal("192.168.1.20", GetRaw(frmMain, "ICLOCKSVRURL"));
+                SetValue(frmMain, "Server IP/URL", "txb_SET_Textbox", "www.xyz.com/iclock/cdata.aspx");
+                Assert.Equal("www.xyz.com/iclock/cdata.aspx", GetRaw(frmMain, "ICLOCKSVRURL"));
                 SetValue(frmMain, "Server IP/URL", "txb_SET_Textbox", "www.xyz.com");
                 Assert.Equal("www.xyz.com", GetRaw(frmMain, "ICLOCKSVRURL"));
                 SetValue(frmMain, "Server IP/URL", "txb_SET_Textbox", "xyz");
@@ -150,9 +155,12 @@ namespace Device
             Assert.False(Validation.CheckValidIPAddress("192.168.1"));
 
             Assert.True(Validation.CheckValidURL("www.xyz.com"));
-            Assert.False(Validation.CheckValidURL("xyz.com"));
+            Assert.True(Validation.CheckValidURL("xyz.com"));
+            Assert.False(Validation.CheckValidURL("!!.xyz.com"));
 
             Assert.True(Validation.CheckValidNumber("254", 1, 3));
+            Assert.True(Validation.CheckValidNumber("-330", 1, 3));
+            Assert.False(Validation.CheckValidNumber("12345", 1, 3));
             Assert.False(Validation.CheckValidNumber("25a", 1, 3));
             Assert.False(Validation.CheckValidNumber("", 1, 3));
             Assert.False(Validation.CheckValidNumberGreaterThanZero("-1"));
