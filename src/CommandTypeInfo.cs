@@ -1060,10 +1060,9 @@ namespace Device
         private static string GetValidIP(string strIPAddress)
         {
             string strFormatedIP = "";
-            string strTempIPAddress = strIPAddress;
             
             //Split the Chars
-            string[] strIPFormates = strTempIPAddress.Split('.');
+            string[] strIPFormates = strIPAddress.Split('.');
 
             //Validate for values
             if (strIPFormates == null || strIPFormates.Length != 4)
@@ -1317,7 +1316,7 @@ namespace Device
                     // the URL example.
                     ValidateIPURL(out strCommandValue, out bValid, out strErrorMessage,
                                     pnl_Set_Options, "txb_SET_Textbox",
-                                    "Server URL entered his wrong.. Please follow Example (www.xyz.com)"); ;
+                                    "Server URL entered his wrong.. Please follow Example (www.xyz.com)");
                 }//End
 
             }//if
