@@ -23,14 +23,13 @@ namespace Device
         public static string[] GetDeviceTypes()
         {
             // The array index equals each type's id, so saRetVal[n] is the name for id n; a
-            // picker's selected index can be passed straight to GetDeviceTypeName. Keep this order
-            // in step with the DTI_DTID_ values.
+            // picker's selected index can be passed straight to GetDeviceTypeName.
             string[] saRetVal = new string[5];
-            saRetVal[0] = DeviceTypeInfo.DTI_DTN_SELECTDEVICE;
-            saRetVal[1] = DeviceTypeInfo.DTI_DTN_X990;
-            saRetVal[2] = DeviceTypeInfo.DTI_DTN_OTHEREXCEPT_K_SERIES;
-            saRetVal[3] = DeviceTypeInfo.DTI_DTN_IFACE;
-            saRetVal[4] = DeviceTypeInfo.DTI_DTN_UFACE;
+            saRetVal[DeviceTypeInfo.DTI_DTID_SELECTDEVICE] = DeviceTypeInfo.DTI_DTN_SELECTDEVICE;
+            saRetVal[DeviceTypeInfo.DTI_DTID_X990] = DeviceTypeInfo.DTI_DTN_X990;
+            saRetVal[DeviceTypeInfo.DTI_DTID_OTHEREXCEPT_K_SERIES] = DeviceTypeInfo.DTI_DTN_OTHEREXCEPT_K_SERIES;
+            saRetVal[DeviceTypeInfo.DTI_DTID_IFACE] = DeviceTypeInfo.DTI_DTN_IFACE;
+            saRetVal[DeviceTypeInfo.DTI_DTID_UFACE] = DeviceTypeInfo.DTI_DTN_UFACE;
 
             return saRetVal;
         }
