@@ -157,9 +157,9 @@ namespace Device
             {
                 // The extend format follows the same User PIN radio buttons: "0" for 5 digits,
                 // "1" for 9 or more.
-                int nExtendFormatId = CommandTypeInfo.CTI_CTID_USERIDEXTENDFORMAT;
-                oTerminal.SetSetting(CommandTypeInfo.GetCommandTitleName(nDeviceTypeId, nExtendFormatId),
-                                    CommandTypeInfo.GetCommandValue(chk_TFT_Machine.Checked, nDeviceTypeId, nExtendFormatId,
+                oTerminal.SetSetting(CommandTypeInfo.GetCommandTitleName(nDeviceTypeId, CommandTypeInfo.CTI_CTID_USERIDEXTENDFORMAT),
+                                    CommandTypeInfo.GetCommandValue(chk_TFT_Machine.Checked, nDeviceTypeId,
+                                                                    CommandTypeInfo.CTI_CTID_USERIDEXTENDFORMAT,
                                                                     pnl_Set_Options, out bValid, out strErrorMessage));
             }//if
 
