@@ -29,12 +29,7 @@ namespace Device
 
         public static bool CheckValidURL(string strURL)
         {
-            string[] strNumArr = strURL.Split('.');
-            if (strNumArr == null || strNumArr.Length < 2)
-            {
-                return false;
-            }
-
+            // The anchored pattern needs at least one dot in the host part, so two or more parts.
             return System.Text.RegularExpressions.Regex.IsMatch(strURL, @"^([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?$");
         }
 
